@@ -123,3 +123,18 @@ namespace CONTROLADOR {
     }
 
 }
+
+namespace CONTROLADOR {
+    public class Impressora {
+    }
+
+    public class TF_Config {
+        public const int TF_POTENCIA = 0;
+    }
+
+    public class ResultadosConfig {
+        public const int GRAVA_PDF = 0;
+        public const int GRAVA_TXT = 1;
+        public const int GRAVA_TXT_CJ = 2;
+    }
+}

@@ -349,7 +349,7 @@ namespace CONTROLADOR
                 resultado.resultadoGB.medidas[i] = new ResultadoMedidaGB();
                 // Seeded with "in progress" so that, if the send failed, none of the result
                 // branches below match and only the error path applies.
-                byte resposta = ComunicaPC.RetErroMedidaEmAndamento;
+                int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
                 if (!errroExec)
                 {
@@ -527,7 +527,7 @@ namespace CONTROLADOR
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 resultado.resultadoIR.medidas[i] = new ResultadoMedidaIR();
-                byte resposta = ComunicaPC.RetErroMedidaEmAndamento;
+                int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
                 if (!errroExec)
                 {
@@ -679,7 +679,7 @@ namespace CONTROLADOR
                 resultado.resultadoLC.medidas[i] = new ResultadoMedidaLC();
                 //Recebe resposta
                 Thread.Sleep(500);
-                byte resposta = ComunicaPC.RetErroMedidaEmAndamento;
+                int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 if (!errroExec)
                 {
                     do
@@ -822,7 +822,7 @@ namespace CONTROLADOR
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 resultado.resultadoTF.medidas[i] = new ResultadoMedidaTF();
-                byte resposta = ComunicaPC.RetErroMedidaEmAndamento;
+                int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
                 if (!errroExec)
                 {

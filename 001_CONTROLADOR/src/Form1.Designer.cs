@@ -10,6 +10,8 @@ namespace CONTROLADOR
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuEnsaio = new System.Windows.Forms.ToolStripMenuItem();
             this.menuBtnCarregar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBtnConectar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBtnDesconectar = new System.Windows.Forms.ToolStripMenuItem();
             this.editarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editarToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemDados = new System.Windows.Forms.ToolStripMenuItem();
@@ -124,6 +126,8 @@ namespace CONTROLADOR
             // 
             this.MenuEnsaio.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuBtnCarregar,
+            this.menuBtnConectar,
+            this.menuBtnDesconectar,
             this.editarToolStripMenuItem,
             this.editarToolStripMenuItem1});
             this.MenuEnsaio.Name = "MenuEnsaio";
@@ -136,6 +140,20 @@ namespace CONTROLADOR
             this.menuBtnCarregar.Size = new System.Drawing.Size(119, 22);
             this.menuBtnCarregar.Text = "Carregar";
             this.menuBtnCarregar.Click += new System.EventHandler(this.MenuCarregar_Click);
+            // 
+            // menuBtnConectar
+            // 
+            this.menuBtnConectar.Name = "menuBtnConectar";
+            this.menuBtnConectar.Size = new System.Drawing.Size(119, 22);
+            this.menuBtnConectar.Text = "Conectar";
+            this.menuBtnConectar.Click += new System.EventHandler(this.menuBtnConectar_Click);
+            // 
+            // menuBtnDesconectar
+            // 
+            this.menuBtnDesconectar.Name = "menuBtnDesconectar";
+            this.menuBtnDesconectar.Size = new System.Drawing.Size(119, 22);
+            this.menuBtnDesconectar.Text = "Desconectar";
+            this.menuBtnDesconectar.Click += new System.EventHandler(this.menuBtnDesconectar_Click);
             // 
             // editarToolStripMenuItem
             // 
@@ -1129,6 +1147,8 @@ namespace CONTROLADOR
         private System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStripMenuItem MenuEnsaio;
         private System.Windows.Forms.ToolStripMenuItem menuBtnCarregar;
+        private System.Windows.Forms.ToolStripMenuItem menuBtnConectar;
+        private System.Windows.Forms.ToolStripMenuItem menuBtnDesconectar;
         public System.Windows.Forms.StatusStrip statusBar;
         private System.Windows.Forms.ToolStripStatusLabel statusLabel;
         public System.Windows.Forms.TableLayoutPanel tableExecucao;

@@ -59,6 +59,11 @@ namespace CONTROLADOR
         private bool mostraInstru;
         private bool imprime;
 
+        static ResultadoPDF()
+        {
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
         /// <summary>
         /// Constructor used when test configuration is available. The three PDF flags are copied
         /// here because the drawing methods read only the fields, never the configuration object.
@@ -94,10 +99,10 @@ namespace CONTROLADOR
         /// </summary>
         private void iniciaGFX()
         {
-            fontTitulo = new XFont("Times New Roman", 20, XFontStyle.Bold);
-            fontTexto = new XFont("Times New Roman", 12, XFontStyle.Regular);
-            fontTextoBold = new XFont("Times New Roman", 12, XFontStyle.Bold);
-            fontInstrucao = new XFont("Times New Roman", 10, XFontStyle.Regular);
+            fontTitulo = new XFont("Times New Roman", 20, XFontStyleEx.Bold);
+            fontTexto = new XFont("Times New Roman", 12, XFontStyleEx.Regular);
+            fontTextoBold = new XFont("Times New Roman", 12, XFontStyleEx.Bold);
+            fontInstrucao = new XFont("Times New Roman", 10, XFontStyleEx.Regular);
 
             penBarra = new XPen(XColors.Black, 2);
             penTabela = new XPen(XColors.Black, 1);

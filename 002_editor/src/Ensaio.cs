@@ -8,6 +8,9 @@ namespace editor
         public ConfigIR configIR;
         public ConfigLC configLC;
         public ConfigTF configTF;
+        public string modelo, referencia, tipoPA, classeProt, rede, arquivoResultados, diretorioResultados;
+        public bool refazReprovadas, abrirIDAuto, pdfMostraConfig, pdfMostraInstru, pdfImprime;
+        public int opcaoGravacao;
 
         /// <summary>
         /// Each config gets its list here, so after construction every medidas is empty rather than
@@ -29,6 +32,7 @@ namespace editor
 
     public class ConfigGB
     {
+        public int ordem;
         public List<ConfigMedidaGB> medidas;
         /// <summary>
         /// The constructor leaves medidas null, so a ConfigGB built outside Ensaio needs its list
@@ -42,6 +46,7 @@ namespace editor
 
     public class ConfigIR
     {
+        public int ordem;
         public List<ConfigMedidaIR> medidas;
 
         public ConfigIR()
@@ -52,6 +57,7 @@ namespace editor
 
     public class ConfigLC
     {
+        public int ordem;
         public List<ConfigMedidaLC> medidas;
 
         public ConfigLC()
@@ -62,6 +68,7 @@ namespace editor
 
     public class ConfigTF
     {
+        public int ordem;
         public int formaControle;
         public List<ConfigMedidaTF> medidas;
         public ConfigTF()
