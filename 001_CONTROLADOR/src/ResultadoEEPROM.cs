@@ -44,8 +44,7 @@ namespace CONTROLADOR
         //-----------------------------------------------------------------------------
         public void threadRecebeResultados()
         {
-            pai.SetControlPropertyValue(pai.labelCarregandoResultado, "Text", "Carregando resultado " + (pos + 1).ToString() + "...");
-            pai.SetControlPropertyValue(pai.groupBoxResultCarregando, "Visible", true);
+            mostraCarregando(true);
             try
             {
                 int quant = 0;
@@ -74,10 +73,23 @@ namespace CONTROLADOR
                 resultado = null;
                 resultadoVazio = true;
                 Debug.escreverLog("Erro no recebimento do resultado " + pos.ToString() + ": " + e.Message);
-                pai.richTextBoxResultados.BeginInvoke((Action)delegate () { pai.richTextBoxResultados.AppendText("Erro na comunicação com o equipamento.\n"); });
+                pai.BeginInvoke((Action)delegate () { pai.richTextBoxResultados.AppendText("Erro na comunicação com o equipamento.\n"); });
             }
-            pai.SetControlPropertyValue(pai.groupBoxResultCarregando, "Visible", false);
+            mostraCarregando(false);
             recebimentoFinalizado = true;
+        }
+
+        //-----------------------------------------------------------------------------
+        // Ao esconder, espera a tela terminar de mostrar o resultado.
+        private void mostraCarregando(bool visivel)
+        {
+            Action mostra = delegate ()
+            {
+                pai.labelCarregandoResultado.Text = "Carregando resultado " + (pos + 1).ToString() + "...";
+                pai.groupBoxResultCarregando.Visible = visivel;
+            };
+            if (visivel) pai.BeginInvoke(mostra);
+            else pai.Invoke(mostra);
         }
 
         //-----------------------------------------------------------------------------
