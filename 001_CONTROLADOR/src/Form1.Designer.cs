@@ -486,7 +486,7 @@ namespace CONTROLADOR
             this.labelLeituraILC.BackColor = System.Drawing.Color.White;
             this.labelLeituraILC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraILC.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraILC.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraILC.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraILC.Location = new System.Drawing.Point(57, 48);
             this.labelLeituraILC.Name = "labelLeituraILC";
             this.labelLeituraILC.Size = new System.Drawing.Size(100, 30);
@@ -561,7 +561,7 @@ namespace CONTROLADOR
             this.labelLeituraI_PTF.BackColor = System.Drawing.Color.White;
             this.labelLeituraI_PTF.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraI_PTF.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraI_PTF.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraI_PTF.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraI_PTF.Location = new System.Drawing.Point(59, 81);
             this.labelLeituraI_PTF.Name = "labelLeituraI_PTF";
             this.labelLeituraI_PTF.Size = new System.Drawing.Size(96, 30);
@@ -575,7 +575,7 @@ namespace CONTROLADOR
             this.labelLeituraVTF.BackColor = System.Drawing.Color.White;
             this.labelLeituraVTF.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraVTF.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraVTF.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraVTF.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraVTF.Location = new System.Drawing.Point(59, 46);
             this.labelLeituraVTF.Name = "labelLeituraVTF";
             this.labelLeituraVTF.Size = new System.Drawing.Size(96, 30);
@@ -637,7 +637,7 @@ namespace CONTROLADOR
             this.labelLeituraIGB.BackColor = System.Drawing.Color.White;
             this.labelLeituraIGB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraIGB.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraIGB.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraIGB.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraIGB.Location = new System.Drawing.Point(51, 48);
             this.labelLeituraIGB.Name = "labelLeituraIGB";
             this.labelLeituraIGB.Size = new System.Drawing.Size(111, 30);
@@ -651,7 +651,7 @@ namespace CONTROLADOR
             this.labelLeituraRGB.BackColor = System.Drawing.Color.White;
             this.labelLeituraRGB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraRGB.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraRGB.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraRGB.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraRGB.Location = new System.Drawing.Point(51, 83);
             this.labelLeituraRGB.Name = "labelLeituraRGB";
             this.labelLeituraRGB.Size = new System.Drawing.Size(112, 30);
@@ -728,7 +728,7 @@ namespace CONTROLADOR
             this.labelLeituraRIR.BackColor = System.Drawing.Color.White;
             this.labelLeituraRIR.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelLeituraRIR.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLeituraRIR.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.labelLeituraRIR.ForeColor = System.Drawing.Color.Black;
             this.labelLeituraRIR.Location = new System.Drawing.Point(49, 48);
             this.labelLeituraRIR.Name = "labelLeituraRIR";
             this.labelLeituraRIR.Size = new System.Drawing.Size(116, 30);

@@ -278,6 +278,8 @@ namespace CONTROLADOR
         private void chamaEditor(bool editar)
         {
             string nomeArquivo = null;
+            // Fecha o menu antes de esperar o editor; aberto, ele retém o mouse.
+            Application.DoEvents();
 
             // Chama o editor
 
