@@ -28,7 +28,7 @@ namespace USB
         public bool dispositivoConectado = false;
         public byte[] inputReportBuffer = new byte[65];
 
-        public const string arquivoConfig = "rsc/testador.txt";
+        private const string arquivoConfig = "rsc/testador.txt";
 
         private Dictionary<string, string[]> config = new Dictionary<string, string[]>();
         private List<byte[]> resultados = new List<byte[]>();

@@ -26,7 +26,7 @@ namespace Testes
             foreach (string sub in new[] { "rsc", "ensaios", "resultados" })
                 Directory.CreateDirectory(Path.Combine(pasta, sub));
             Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "rsc"));
-            File.WriteAllText(Path.Combine(pasta, USB.USBLib.arquivoConfig), testador);
+            File.WriteAllText(Path.Combine(pasta, "rsc", "testador.txt"), testador);
             Directory.SetCurrentDirectory(pasta);
             CONTROLADOR.Debug.abrirLog();
         }

@@ -68,6 +68,15 @@ namespace Testes
                 Assert.Contains("  Medida1: 85uA APROVADO", relatorio);
                 Assert.Contains("Resultado final: REPROVADO", relatorio);
                 Assert.True(relatorio.IndexOf("isolação") < relatorio.IndexOf("aterramento"));
+
+                // A próxima identificação é a seguinte à gravada; Cancelar não inicia o ensaio.
+                Assert.Equal(new[] { "T100", "Ana" }, File.ReadAllLines(Path.Combine(amb.pasta, "ensaios", "teste.id")));
+                amb.form.BeginInvoke((MethodInvoker)delegate () { amb.form.btnInicia.PerformClick(); });
+                FormIdentificacao ident = amb.Aberto<FormIdentificacao>();
+                Assert.Equal("T101", amb.Texto(ident.textBoxId));
+                amb.NaTela(() => { amb.form.textoSaida.Clear(); ident.buttonCancelar.PerformClick(); });
+                Ambiente.Espera(() => amb.NaTela(() => amb.form.btnInicia.Enabled));
+                Assert.Equal("", amb.Texto(amb.form.textoSaida));
             }
         }
 

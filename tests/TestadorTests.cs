@@ -16,6 +16,12 @@ namespace Testes
                 Form1 form = amb.AbreForm1();
                 Assert.Equal("Porta USB aberta: Dispositivo detectado. ID: 4321. Firmware: 2.10.", amb.NaTela(() => form.toolStripStatusLabel1.Text));
                 Assert.Equal("Nenhum arquivo de ensaio ou máscara carregado", amb.NaTela(() => form.toolStripStatusLabel2.Text));
+
+                amb.NaTela(() => form.MenuEnsaio.DropDownItems["menuBtnDesconectar"].PerformClick());
+                Ambiente.Espera(() => amb.NaTela(() => form.toolStripStatusLabel1.Text) == "Desconectado");
+                Assert.False(form.comunicacao.usbConectada);
+                amb.NaTela(() => form.MenuEnsaio.DropDownItems["menuBtnConectar"].PerformClick());
+                Assert.StartsWith("Porta USB aberta: Dispositivo detectado.", amb.NaTela(() => form.toolStripStatusLabel1.Text));
                 amb.Dispose();
                 Assert.True(File.Exists("rsc/config"));
             }
