@@ -43,21 +43,18 @@ namespace CONTROLADOR
         //-----------------------------------------------------------------------------
         public Resultado(Form1 pai, ConfigEnsaio ensaio)
         {
-            arquivoEnsaio = ensaio.arquivo ?? "";
-            referencia = ensaio.gravacaoResultados.referencia ?? "";
-            tipoEquipamento = ensaio.tipo ?? "";
-            equipSobTestePA = ensaio.equipSobTestePA ?? "";
-            equipSobTesteClasseProt = ensaio.equipSobTesteClasseProt ?? "";
-            equipSobTesteRede = ensaio.equipSobTesteRede ?? "";
-            temperaturaPreenchido = pai.temperaturaPreenchida ?? "";
-            umidadePreenchido = pai.umidadePreenchida ?? "";
+            arquivoEnsaio = ensaio.arquivo;
+            referencia = ensaio.gravacaoResultados.referencia;
+            tipoEquipamento = ensaio.tipo;
+            equipSobTestePA = ensaio.equipSobTestePA;
+            equipSobTesteClasseProt = ensaio.equipSobTesteClasseProt;
+            equipSobTesteRede = ensaio.equipSobTesteRede;
+            temperaturaPreenchido = pai.temperaturaPreenchida;
+            umidadePreenchido = pai.umidadePreenchida;
             if (pai.numSerieLGI2000 != 0) serialTestador = pai.numSerieLGI2000.ToString();
-            if (pai.config != null)
-            {
-                dadosTestador = pai.config.dadosTestador;
-                dadosCliente = pai.config.dadosCliente;
-                dadosEmpresa = pai.config.dadosEmpresa;
-            }
+            dadosTestador = pai.config.dadosTestador;
+            dadosCliente = pai.config.dadosCliente;
+            dadosEmpresa = pai.config.dadosEmpresa;
 
             ordemGB = ensaio.ordemGB;
             ordemIR = ensaio.ordemIR;
