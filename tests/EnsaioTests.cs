@@ -7,7 +7,7 @@ namespace Testes
 {
     public class EnsaioTests
     {
-        const string IR = "<ensaioIR><ordem>{0}</ordem><quant>1</quant><medidaIR><numero>0</numero><inicioAuto>{1}</inicioAuto><r_max>100000001</r_max>"
+        internal const string IR = "<ensaioIR><ordem>{0}</ordem><quant>1</quant><medidaIR><numero>0</numero><inicioAuto>{1}</inicioAuto><r_max>100000001</r_max>"
             + "<r_min>2000</r_min><tempo>1</tempo><tipo>0</tipo><instrucao>Conecte a ponta</instrucao></medidaIR></ensaioIR>";
         const string GB = "<ensaioGB><ordem>2</ordem><quant>2</quant>"
             + "<medidaGB><numero>0</numero><inicioAuto>True</inicioAuto><r_max>100</r_max><r_min>0</r_min><tempo>1</tempo><instrucao /></medidaGB>"
@@ -17,10 +17,10 @@ namespace Testes
         const string TF = "<ensaioTF><ordem>4</ordem><quant>1</quant><formaControle>1</formaControle><medidaTF><numero>0</numero><inicioAuto>True</inicioAuto>"
             + "<v_max>240</v_max><v_min>200</v_min><i_max>2</i_max><i_min>1</i_min><p_max>0</p_max><p_min>0</p_min><tempo>1</tempo><limite_v>250</limite_v>"
             + "<limite_pi>3000</limite_pi><instrucao /></medidaTF></ensaioTF>";
-        const string SEM = "<ensaio{0}><ordem>0</ordem></ensaio{0}>";
+        internal const string SEM = "<ensaio{0}><ordem>0</ordem></ensaio{0}>";
 
         // Escreve o arquivo de ensaio e o carrega no Form1 como o menu Carregar faz.
-        static void CarregaEnsaio(Ambiente amb, int opcaoGravacao, string ensaios)
+        internal static void CarregaEnsaio(Ambiente amb, int opcaoGravacao, string ensaios)
         {
             string arquivo = Path.Combine(amb.pasta, "ensaios", "teste.ens");
             File.WriteAllText(arquivo, "<configEnsaio><geral><modelo>Motor</modelo><referencia>REF-1</referencia><refazReprovadas>False</refazReprovadas>"
@@ -31,14 +31,14 @@ namespace Testes
         }
 
         // Inicia ensaio e confirma a identificação.
-        static void Inicia(Ambiente amb, string id)
+        internal static void Inicia(Ambiente amb, string id)
         {
             amb.form.BeginInvoke((MethodInvoker)delegate () { amb.form.btnInicia.PerformClick(); });
             FormIdentificacao ident = amb.Aberto<FormIdentificacao>();
             amb.NaTela(() => { ident.textBoxId.Text = id; ident.textBoxOperador.Text = "Ana"; ident.buttonOK.PerformClick(); });
         }
 
-        static string EsperaTexto(Ambiente amb, string texto)
+        internal static string EsperaTexto(Ambiente amb, string texto)
         {
             string saida = "";
             Ambiente.Espera(() => (saida = amb.Texto(amb.form.textoSaida)).Contains(texto));
@@ -66,6 +66,7 @@ namespace Testes
                 Assert.Contains("  Medida1: 10000mA 45mR APROVADO", relatorio);
                 Assert.Contains("  Medida2: 10000mA 350mR REPROVADO acima RMAX", relatorio);
                 Assert.Contains("  Medida1: 85uA APROVADO", relatorio);
+                Assert.Contains("  Medida1: 220V 1.5A  APROVADO", relatorio);
                 Assert.Contains("Resultado final: REPROVADO", relatorio);
                 Assert.True(relatorio.IndexOf("isolação") < relatorio.IndexOf("aterramento"));
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using CONTROLADOR;
 using Xunit;
 
@@ -20,6 +21,27 @@ namespace Testes
                 Assert.Equal(Path.Combine(amb.pasta, "ensaios", "bomba.ens"), mascara.analisaID("CX1"));
                 Assert.Null(mascara.analisaID("CX2"));
                 Assert.Null(mascara.analisaID("AB123"));
+            }
+        }
+
+        [Fact]
+        public void IdentificacaoCanceladaNaoImpedeOProximoEnsaioDaMascara()
+        {
+            using (Ambiente amb = new Ambiente("ir=5000\n"))
+            {
+                amb.AbreForm1();
+                EnsaioTests.CarregaEnsaio(amb, ResultadosConfig.GRAVA_TXT, string.Format(EnsaioTests.IR, 1, "True") + string.Format(EnsaioTests.SEM, "GB") + string.Format(EnsaioTests.SEM, "LC") + string.Format(EnsaioTests.SEM, "TF"));
+                string arquivo = Path.Combine(amb.pasta, "ensaios", "linha.masc");
+                File.WriteAllText(arquivo, "<mascaras><mascara><id>AB??</id><ensaio>teste.ens</ensaio></mascara></mascaras>");
+                Assert.True(amb.NaTela(() => amb.form.carregaMascara(arquivo)));
+
+                amb.form.BeginInvoke((MethodInvoker)delegate () { amb.form.btnInicia.PerformClick(); });
+                FormIdentificacao ident = amb.Aberto<FormIdentificacao>();
+                amb.NaTela(() => ident.buttonCancelar.PerformClick());
+                Ambiente.Espera(() => amb.NaTela(() => amb.form.btnInicia.Enabled));
+
+                EnsaioTests.Inicia(amb, "AB20");
+                EnsaioTests.EsperaTexto(amb, "Resultados gravados em: resultados/AB20.txt");
             }
         }
 

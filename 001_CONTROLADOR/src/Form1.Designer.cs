@@ -241,7 +241,7 @@ namespace CONTROLADOR
             this.toolStripStatusLabel1.AutoSize = false;
             this.toolStripStatusLabel1.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.All;
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-            this.toolStripStatusLabel1.Size = new System.Drawing.Size(450, 19);
+            this.toolStripStatusLabel1.Size = new System.Drawing.Size(520, 19);
             this.toolStripStatusLabel1.Text = " ";
             // 
             // toolStripStatusLabel2

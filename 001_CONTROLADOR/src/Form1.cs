@@ -237,7 +237,7 @@ namespace CONTROLADOR
 
             // With a mask loaded, the ID the operator entered chooses which setup file is loaded.
             // If the ID matches no mask entry, or that file fails to load, the run is not started.
-            if (mascara.carregada)
+            if (mascara.carregada && !cancelaEnsaio)
             {
                string arquivoE = mascara.analisaID(idPreenchido);
                 if (arquivoE != null)

@@ -264,10 +264,10 @@ namespace CONTROLADOR
             {
                 texto = "  Medida" + (i + 1).ToString()+ ": ";
                 texto += Convert.ToString(resultado.resultadoTF.medidas[i].v.ToString() + "V ");
-                // formaControle 1 labels the second value as current in mA, any other value labels
+                // formaControle 1 labels the second value as current in A, any other value labels
                 // it as power in VA.
                 if (resultado.resultadoTF.formaControle == 1)
-                    texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "mA ");
+                    texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "A ");
                 else
                     texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "VA ");
                 // Codes 1 to 6 name the violated limit; any other nonzero code adds no verdict

@@ -108,7 +108,7 @@ namespace CONTROLADOR
                     ensaio.configTF = new ConfigTF();
                     ensaio.configTF.num_medidas = Convert.ToByte(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/quant")[0].InnerText);
                     // Read once for the whole functional test; ResultadoTXT uses 1 to mean current
-                    // control in mA and other values to mean power in VA.
+                    // control in A and other values to mean power in VA.
                     ensaio.configTF.formaControle = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/formaControle")[0].InnerText);
                     ensaio.configTF.medidas = new ConfigMedidaTF[ensaio.configTF.num_medidas];
                     for (i = 0; i < ensaio.configTF.num_medidas; i++)
