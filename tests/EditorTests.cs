@@ -78,7 +78,10 @@ namespace Testes
         {
             string original = Path.Combine(pasta, "original.ens");
             string copia = Path.Combine(pasta, "copia.ens");
-            ArquivoEnsaio.gravar(exemplo(), original);
+            // As medidas de um ensaio que não é executado (ordem 0) também são lidas
+            Ensaio e = exemplo();
+            e.configTF.ordem = 0;
+            ArquivoEnsaio.gravar(e, original);
 
             ArquivoEnsaio.gravar(ArquivoEnsaio.abrir(original), copia);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Reflection;
 using System.Xml;
 
@@ -27,17 +28,28 @@ namespace editor
             ensaio.classeProt = c.equipSobTesteClasseProt;
             ensaio.rede = c.equipSobTesteRede;
 
-            // Um ensaio com ordem 0 não é lido pelo controlador (a sua config fica null)
+            // Um ensaio com ordem 0 não é lido pelo controlador (a sua config fica null): as
+            // medidas são lidas de uma cópia do arquivo em que essa ordem é 1
+            XmlDocument doc = new XmlDocument { XmlResolver = null };
+            doc.Load(nome);
+            foreach (XmlNode ordem in doc.SelectNodes("/configEnsaio/*[quant]/ordem[. = '0']"))
+                ordem.InnerText = "1";
+            string copia = Path.GetTempFileName();
+            doc.Save(copia);
+            CONTROLADOR.ConfigEnsaio m = new CONTROLADOR.ConfigEnsaio();
+            CONTROLADOR.XMLEnsaio.abrirXML(m, copia, null);
+            File.Delete(copia);
+
             ensaio.configIR.ordem = c.ordemIR;
             ensaio.configGB.ordem = c.ordemGB;
             ensaio.configLC.ordem = c.ordemLC;
             ensaio.configTF.ordem = c.ordemTF;
-            copiaMedidas(c.configIR, ensaio.configIR.medidas);
-            copiaMedidas(c.configGB, ensaio.configGB.medidas);
-            copiaMedidas(c.configLC, ensaio.configLC.medidas);
-            copiaMedidas(c.configTF, ensaio.configTF.medidas);
-            if (c.configTF != null)
-                ensaio.configTF.formaControle = c.configTF.formaControle;
+            copiaMedidas(m.configIR, ensaio.configIR.medidas);
+            copiaMedidas(m.configGB, ensaio.configGB.medidas);
+            copiaMedidas(m.configLC, ensaio.configLC.medidas);
+            copiaMedidas(m.configTF, ensaio.configTF.medidas);
+            if (m.configTF != null)
+                ensaio.configTF.formaControle = m.configTF.formaControle;
 
             ensaio.opcaoGravacao = c.gravacaoResultados.opcaoGravacao;
             ensaio.arquivoResultados = c.gravacaoResultados.arquivoResultados;
