@@ -38,7 +38,7 @@ namespace Testes
                 amb.form.BeginInvoke((MethodInvoker)delegate () { amb.form.btnInicia.PerformClick(); });
                 FormIdentificacao ident = amb.Aberto<FormIdentificacao>();
                 amb.NaTela(() => ident.buttonCancelar.PerformClick());
-                Ambiente.Espera(() => amb.NaTela(() => amb.form.btnInicia.Enabled));
+                Ambiente.Espera(() => amb.NaTela(() => !amb.form.cancelaEnsaio && amb.form.btnInicia.Enabled));
 
                 EnsaioTests.Inicia(amb, "AB20");
                 EnsaioTests.EsperaTexto(amb, "Resultados gravados em: resultados/AB20.txt");
