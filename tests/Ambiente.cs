@@ -41,6 +41,7 @@ namespace Testes
                 Application.Run(form);
             });
             threadTela.SetApartmentState(ApartmentState.STA);
+            threadTela.IsBackground = true;
             threadTela.Start();
             Espera(() => form != null && form.IsHandleCreated && NaTela(() => form.config != null && form.btnInicia.Parent != null && form.comunicacao.usb != null));
             Thread.Sleep(300);
@@ -105,7 +106,7 @@ namespace Testes
         {
             if (form != null)
             {
-                NaTela(() => form.Close());
+                if (!form.IsDisposed) form.BeginInvoke((MethodInvoker)form.Close);
                 threadTela.Join(20000);
                 form = null;
             }

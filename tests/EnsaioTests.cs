@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CONTROLADOR;
 using Xunit;
@@ -20,10 +22,10 @@ namespace Testes
         internal const string SEM = "<ensaio{0}><ordem>0</ordem></ensaio{0}>";
 
         // Escreve o arquivo de ensaio e o carrega no Form1 como o menu Carregar faz.
-        internal static void CarregaEnsaio(Ambiente amb, int opcaoGravacao, string ensaios)
+        internal static void CarregaEnsaio(Ambiente amb, int opcaoGravacao, string ensaios, bool refazReprovadas = false)
         {
             string arquivo = Path.Combine(amb.pasta, "ensaios", "teste.ens");
-            File.WriteAllText(arquivo, "<configEnsaio><geral><modelo>Motor</modelo><referencia>REF-1</referencia><refazReprovadas>False</refazReprovadas>"
+            File.WriteAllText(arquivo, "<configEnsaio><geral><modelo>Motor</modelo><referencia>REF-1</referencia><refazReprovadas>" + refazReprovadas + "</refazReprovadas>"
                 + "<abrirIDAuto>False</abrirIDAuto><tipoPA>BF</tipoPA><ClasseProt>I</ClasseProt><Rede>CAD</Rede></geral>" + ensaios
                 + "<resultados><opcaoGravacao>" + opcaoGravacao + "</opcaoGravacao><arquivoResultados /><diretorioResultados />"
                 + "<pdfMostraConfig>True</pdfMostraConfig><pdfMostraInstru>True</pdfMostraInstru><pdfImprime>False</pdfImprime></resultados></configEnsaio>");
@@ -110,6 +112,25 @@ namespace Testes
                 string saida = EsperaTexto(amb, "Resultados gravados em:");
                 Assert.Contains("Resultado final - APROVADO", saida);
                 Assert.Contains("Resultado final: APROVADO", File.ReadAllText("resultados/resultados.txt"));
+            }
+        }
+
+        //----------------------------------------------------------------------
+        [Fact]
+        public void FecharDuranteAMedidaAbreORefazerPendenteEFechaAoFimDoEnsaio()
+        {
+            using (Ambiente amb = new Ambiente("ir=1000\n"))
+            {
+                amb.AbreForm1();
+                CarregaEnsaio(amb, ResultadosConfig.GRAVA_TXT, string.Format(IR, 1, "True") + string.Format(SEM, "GB") + string.Format(SEM, "LC") + string.Format(SEM, "TF"), true);
+                Inicia(amb, "F400");
+                EsperaTexto(amb, "Realizando Medida1");
+                IAsyncResult fechamento = amb.form.BeginInvoke((MethodInvoker)amb.form.Close);
+                FormRefazer refazer = null;
+                Ambiente.Espera(() => (refazer = Application.OpenForms.OfType<FormRefazer>().FirstOrDefault()) != null, 20);
+                refazer.BeginInvoke((MethodInvoker)refazer.buttonNao.PerformClick);
+                Assert.True(fechamento.AsyncWaitHandle.WaitOne(20000));
+                Assert.True(File.Exists("rsc/config"));
             }
         }
     }

@@ -35,6 +35,8 @@ namespace Testes
             {
                 Comunicacao com = new Comunicacao(null);
                 com.conectarUSB(true);
+                Assert.NotNull(com.usb.deviceAddedEvent);
+                Assert.NotNull(com.usb.deviceRemovedEvent);
                 Assert.True(com.enviaMedidaIR(1, 100000001, 2000, 0));
                 List<int> respostas = new List<int>();
                 int r = 0;

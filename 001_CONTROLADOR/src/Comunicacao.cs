@@ -66,9 +66,13 @@ namespace CONTROLADOR {
             usb = new USB.USBLib(form1);
             usb.conectar();
             usbConectada = true;
-            // A reconnection only reopens the port. The device query, the event hookup and
-            // comunicacaoAberta run only on the first connection.
-            if(reconexao) return;
+            // A reconnection only reopens the port and hooks the added/removed events to the new
+            // USBLib. The device query and comunicacaoAberta run only on the first connection.
+            if(reconexao) {
+                usb.deviceAddedEvent = new USBLib.DeviceAddedEvent(usbDeviceConectado);
+                usb.deviceRemovedEvent = new USBLib.DeviceRemovedEvent(usbDeviceDesconectado);
+                return;
+            }
                 
             // The current state is reported once by a direct call before the added/removed
             // handlers are attached, so a device that is already plugged in is still detected.

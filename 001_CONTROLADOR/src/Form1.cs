@@ -25,10 +25,10 @@ namespace CONTROLADOR
         public string operadorPreenchido = "";
         public string temperaturaPreenchida = "";
         public bool continuaEnsaio = false;
-        public bool cancelaEnsaio = false;
+        public volatile bool cancelaEnsaio = false;
         public bool desativaDelegates = false;
         public bool medidaRefaz = false;
-        public bool formRefazAberto = false;
+        public volatile bool formRefazAberto = false;
         public bool cancelaResultado = false;
         public int numSerieLGI2000 = 0;
         public int versaoFirmware = 0;
@@ -38,7 +38,7 @@ namespace CONTROLADOR
         public Mascara mascara = new Mascara();
 
         Thread threadEnsaio;
-        public bool ensaioExecutando;
+        public volatile bool ensaioExecutando;
 
         public Comunicacao comunicacao;
 
@@ -332,7 +332,9 @@ namespace CONTROLADOR
         /// <summary>
         /// Closing handler. Delegates are switched off first, so worker threads stop marshalling
         /// into controls that are being torn down. Then, if a test is running, the handler asks it
-        /// to cancel and spins until the worker clears ensaioExecutando. Only after that are the
+        /// to cancel and waits until the worker clears ensaioExecutando, processing the form's
+        /// messages meanwhile so that the run's pending calls and forms still reach the UI, with
+        /// the form kept disabled so that it is not closed a second time. Only after that are the
         /// link closed and the config saved.
         /// </summary>
         private void OnProcessExit(object sender, EventArgs e)
@@ -346,7 +348,7 @@ namespace CONTROLADOR
                 cancelaEnsaio = true;
 
                 do
-                { } while (ensaioExecutando);                
+                { Enabled = false; Application.DoEvents(); } while (ensaioExecutando);                
             }
 
             comunicacao.desconectar();

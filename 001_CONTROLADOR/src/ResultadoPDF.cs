@@ -162,6 +162,7 @@ namespace CONTROLADOR
                     // Drawn at x = 380 and centered vertically in a 100 pt band starting at the
                     // current offset.
                     gfx.DrawImage(xImage, (400-20), offset + (100 - height) / 2, width, height);
+                    xImage.Dispose();
                 }
                 
                 // After the title there are two paths: the company box adds 25 + 20 + 10 + 10 + 10
@@ -533,6 +534,7 @@ namespace CONTROLADOR
                         StartInfo = info
                     };
                     process.Start();
+                    process.Dispose();
                 }
             }
             catch(Exception ex)
@@ -1028,6 +1030,7 @@ namespace CONTROLADOR
                 // Centers the logo at x = 487 and halfway down the two 20 pt identification rows,
                 // to the right of the box, which ends at 430.
                 gfx.DrawImage(xImage, 487 - width / 2, offset + 20 - height / 2, width, height);
+                xImage.Dispose();
             }
 
             gfx.DrawLine(penTabela, 50, offset, 430, offset);
@@ -1103,6 +1106,7 @@ namespace CONTROLADOR
                 double width = xImage.PixelWidth * 72 / xImage.HorizontalResolution;
                 double height = xImage.PixelHeight * 72 / xImage.HorizontalResolution;
                 gfx.DrawImage(xImage, (545-50-20), 55, width, height);
+                xImage.Dispose();
             }
             
             offset += 45;

@@ -79,19 +79,18 @@ namespace CONTROLADOR
                 mode = FileMode.Create;
             }
 
-            // Any failure while opening or writing lands here. The streams are not closed on that
-            // path, so a partly written report may stay open until collected.
+            // Any failure while opening or writing lands in the catch below, after the using
+            // blocks have closed whatever streams were opened.
             try
             {
-                fs = new FileStream(caminho, mode);
-                sr = new StreamWriter(fs, Encoding.UTF8);
-
-                // Must be set before gerarTXT so every line goes to the file and not to the
-                // screen.
-                gravaArquivo = true;
-                gerarTXT();
-                sr.Close();
-                fs.Close();
+                using (fs = new FileStream(caminho, mode))
+                using (sr = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    // Must be set before gerarTXT so every line goes to the file and not to the
+                    // screen.
+                    gravaArquivo = true;
+                    gerarTXT();
+                }
             }
             catch(Exception e)
             {
