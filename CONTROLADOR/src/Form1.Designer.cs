@@ -12,8 +12,8 @@ namespace CONTROLADOR
             this.menuBtnCarregar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuBtnConectar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuBtnDesconectar = new System.Windows.Forms.ToolStripMenuItem();
+            this.novoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.editarToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemDados = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemDadosTestador = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemDadosCliente = new System.Windows.Forms.ToolStripMenuItem();
@@ -128,8 +128,8 @@ namespace CONTROLADOR
             this.menuBtnCarregar,
             this.menuBtnConectar,
             this.menuBtnDesconectar,
-            this.editarToolStripMenuItem,
-            this.editarToolStripMenuItem1});
+            this.novoToolStripMenuItem,
+            this.editarToolStripMenuItem});
             this.MenuEnsaio.Name = "MenuEnsaio";
             this.MenuEnsaio.Size = new System.Drawing.Size(53, 20);
             this.MenuEnsaio.Text = "Ensaio";
@@ -155,20 +155,20 @@ namespace CONTROLADOR
             this.menuBtnDesconectar.Text = "Desconectar";
             this.menuBtnDesconectar.Click += new System.EventHandler(this.menuBtnDesconectar_Click);
             // 
+            // novoToolStripMenuItem
+            // 
+            this.novoToolStripMenuItem.Name = "novoToolStripMenuItem";
+            this.novoToolStripMenuItem.Size = new System.Drawing.Size(119, 22);
+            this.novoToolStripMenuItem.Text = "Novo";
+            this.novoToolStripMenuItem.Click += new System.EventHandler(this.novoToolStripMenuItem_Click);
+            // 
             // editarToolStripMenuItem
             // 
+            this.editarToolStripMenuItem.Enabled = false;
             this.editarToolStripMenuItem.Name = "editarToolStripMenuItem";
             this.editarToolStripMenuItem.Size = new System.Drawing.Size(119, 22);
-            this.editarToolStripMenuItem.Text = "Novo";
-            this.editarToolStripMenuItem.Click += new System.EventHandler(this.novoToolStripMenuItem_Click);
-            // 
-            // editarToolStripMenuItem1
-            // 
-            this.editarToolStripMenuItem1.Enabled = false;
-            this.editarToolStripMenuItem1.Name = "editarToolStripMenuItem1";
-            this.editarToolStripMenuItem1.Size = new System.Drawing.Size(119, 22);
-            this.editarToolStripMenuItem1.Text = "Editar";
-            this.editarToolStripMenuItem1.Click += new System.EventHandler(this.editarToolStripMenuItem_Click);
+            this.editarToolStripMenuItem.Text = "Editar";
+            this.editarToolStripMenuItem.Click += new System.EventHandler(this.editarToolStripMenuItem_Click);
             // 
             // toolStripMenuItemDados
             // 
@@ -1099,7 +1099,7 @@ namespace CONTROLADOR
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "LGI2000 CONTROLE 0.04";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnProcessExit);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.Shown += new System.EventHandler(this.Form1_Shown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
@@ -1156,8 +1156,8 @@ namespace CONTROLADOR
         private System.Windows.Forms.GroupBox groupMedida;
         public System.Windows.Forms.Button btnStop;
         public System.Windows.Forms.Button btnInicia;
+        public System.Windows.Forms.ToolStripMenuItem novoToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem editarToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem editarToolStripMenuItem1;
         public System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripMenuItem ajudaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sobreToolStripMenuItem;

@@ -115,7 +115,7 @@ namespace CONTROLADOR
                     toolStripStatusLabel2.Text = "Ensaio carregado: " + ensaio.arquivo;
                     statusBar.Invalidate();
                     statusBar.Refresh();
-                    editarToolStripMenuItem1.Enabled = true;
+                    editarToolStripMenuItem.Enabled = true;
                 }
 
                 // Rows must be laid out before the indicators are reset, so hidden groups do not
@@ -337,14 +337,13 @@ namespace CONTROLADOR
         /// the form kept disabled so that it is not closed a second time. Only after that are the
         /// link closed and the config saved.
         /// </summary>
-        private void OnProcessExit(object sender, EventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             desativaDelegates = true;
-            FormClosingEventArgs f = (FormClosingEventArgs)e;
 
             if (ensaioExecutando)
             {
-                f.Cancel = true;
+                e.Cancel = true;
                 cancelaEnsaio = true;
 
                 do
@@ -353,7 +352,7 @@ namespace CONTROLADOR
 
             comunicacao.desconectar();
             config.Gravar();
-            f.Cancel = false;
+            e.Cancel = false;
 
             Debug.fecharLog();
         }
