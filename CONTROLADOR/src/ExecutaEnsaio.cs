@@ -295,7 +295,7 @@ namespace CONTROLADOR
             // The index is a byte, so num_medidas is assumed to be below 256.
             byte i = 0;
             String texto;
-            Boolean errroExec = false;
+            Boolean erroExec = false;
             EscreveDelegate escrevedelegate = new EscreveDelegate(escreve);
             AbreFormInstrucaoDelegate abreforminstrucaodelegate = new AbreFormInstrucaoDelegate(abreFormInstrucao);
             AbreFormRefazerDelegate abreformrefazerdelegate = new AbreFormRefazerDelegate(abreFormRefazer);
@@ -313,7 +313,7 @@ namespace CONTROLADOR
                 // The instruction form is shown when the measurement is not marked to start
                 // directly, or when the previous try failed, so the operator can fix the setup
                 // before the retry.
-                if (ensaio.configGB.medidas[i].inicio == false || errroExec == true)
+                if (ensaio.configGB.medidas[i].inicio == false || erroExec == true)
                 {
                     pai.BeginInvoke(abreforminstrucaodelegate, new Object[] { pai, "Ensaio de resistência de aterramento - Medida " + Convert.ToString(i + 1), ensaio.configGB.medidas[i].instrucao });
                     // A busy wait: the worker thread spins until the instruction form sets
@@ -329,19 +329,19 @@ namespace CONTROLADOR
                     // Cleared again so the next instruction form has to be confirmed again.
                     pai.continuaEnsaio = false;
                 }                
-                errroExec = false;
+                erroExec = false;
                 //Envia o comando ao equipamento
                 Thread.Sleep(500);
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { "\t\tRealizando Medida" + Convert.ToString(i + 1), Color.Black });
                 pai.indicadoresGBIniciaMedida();
-                errroExec = !pai.comunicacao.enviaMedidaGB(ensaio.configGB.medidas[i].tempo);
-                if (errroExec)
+                erroExec = !pai.comunicacao.enviaMedidaGB(ensaio.configGB.medidas[i].tempo);
+                if (erroExec)
                 {
                     MessageBox.Show("Houve um problema na comunicação com o equipamento. Código: G01.");
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: G01.");
                     texto = "\t\tMedida interrompida.  Código: G01.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 // A fresh result object each try, so a retry never carries values from the failed
@@ -351,7 +351,7 @@ namespace CONTROLADOR
                 // branches below match and only the error path applies.
                 int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
-                if (!errroExec)
+                if (!erroExec)
                 {
                     do
                     {
@@ -429,7 +429,7 @@ namespace CONTROLADOR
                 {                    
                     texto = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 if (resposta == ComunicaPC.RetNaoHaResposta)
                 {
@@ -437,10 +437,10 @@ namespace CONTROLADOR
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: G03.");
                     texto = "\t\tMedida interrompida. Código: G03.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 //Refazer medida em caso de reprovada
-                if (resultado.resultadoGB.medidas[i].resultado != ResultadoMedidaGB.APROVADO && !errroExec && ensaio.opcaoRefazerReprovadas)
+                if (resultado.resultadoGB.medidas[i].resultado != ResultadoMedidaGB.APROVADO && !erroExec && ensaio.opcaoRefazerReprovadas)
                 {
                     pai.formRefazAberto = true;
                     pai.BeginInvoke(abreformrefazerdelegate, new Object[] { pai });
@@ -450,7 +450,7 @@ namespace CONTROLADOR
                 }
                 pai.indicadoresGBFinalizaMedida(resultado.resultadoGB.medidas[i].i, resultado.resultadoGB.medidas[i].r, resultado.resultadoGB.medidas[i].resultado == ResultadoMedidaGB.APROVADO);
                 //Determina o próximo passo
-                if (errroExec || pai.medidaRefaz)
+                if (erroExec || pai.medidaRefaz)
                 {
                     pai.medidaRefaz = false;
                     continue;
@@ -470,7 +470,7 @@ namespace CONTROLADOR
         {
             byte i = 0;
             String texto;
-            Boolean errroExec = false;
+            Boolean erroExec = false;
             EscreveDelegate escrevedelegate = new EscreveDelegate(escreve);
             AbreFormInstrucaoDelegate abreforminstrucaodelegate = new AbreFormInstrucaoDelegate(abreFormInstrucao);
             AbreFormRefazerDelegate abreformrefazerdelegate = new AbreFormRefazerDelegate(abreFormRefazer);
@@ -499,7 +499,7 @@ namespace CONTROLADOR
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
                 Debug.escreverLog(texto);
                 //Verifica se deve ser apresentada instrução
-                if (ensaio.configIR.medidas[i].inicio == false || errroExec == true)
+                if (ensaio.configIR.medidas[i].inicio == false || erroExec == true)
                 {
                     pai.BeginInvoke(abreforminstrucaodelegate, new Object[] { pai, "Ensaio de resistência de isolação - Medida " + Convert.ToString(i + 1), ensaio.configIR.medidas[i].instrucao });
                     while (!pai.continuaEnsaio)
@@ -511,25 +511,25 @@ namespace CONTROLADOR
                     }
                     pai.continuaEnsaio = false;
                 }
-                errroExec = false;
+                erroExec = false;
                 //Envia o comando ao equipamento
                 Thread.Sleep(500);
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { "\t\tRealizando Medida" + Convert.ToString(i + 1), Color.Black });
                 pai.indicadoresHPIniciaMedida();
-                errroExec = !pai.comunicacao.enviaMedidaIR(ensaio.configIR.medidas[i].tempo, ensaio.configIR.medidas[i].r_max, ensaio.configIR.medidas[i].r_min, ensaio.configIR.medidas[i].tipo);
-                if (errroExec)
+                erroExec = !pai.comunicacao.enviaMedidaIR(ensaio.configIR.medidas[i].tempo, ensaio.configIR.medidas[i].r_max, ensaio.configIR.medidas[i].r_min, ensaio.configIR.medidas[i].tipo);
+                if (erroExec)
                 {
                     MessageBox.Show("Houve um problema na comunicação com o equipamento. Código: I01.");
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: I01.");
                     texto = "\t\tMedida interrompida.  Código: I01.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 resultado.resultadoIR.medidas[i] = new ResultadoMedidaIR();
                 int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
-                if (!errroExec)
+                if (!erroExec)
                 {
                     do
                     {
@@ -587,7 +587,7 @@ namespace CONTROLADOR
                 {
                     texto = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 if (resposta == ComunicaPC.RetNaoHaResposta)
                 {
@@ -595,10 +595,10 @@ namespace CONTROLADOR
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento.  Código: I03.");
                     texto = "\t\tMedida interrompida. Código: I03.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 //Refazer medida em caso de reprovada
-                if (resultado.resultadoIR.medidas[i].resultado != ResultadoMedidaIR.APROVADO && !errroExec && ensaio.opcaoRefazerReprovadas)
+                if (resultado.resultadoIR.medidas[i].resultado != ResultadoMedidaIR.APROVADO && !erroExec && ensaio.opcaoRefazerReprovadas)
                 {
                     pai.formRefazAberto = true;
                     pai.BeginInvoke(abreformrefazerdelegate, new Object[] { pai });
@@ -606,7 +606,7 @@ namespace CONTROLADOR
                 }
                 pai.indicadoresHPFinalizaMedida(resultado.resultadoIR.medidas[i].r, resultado.resultadoIR.medidas[i].resultado == ResultadoMedidaIR.APROVADO);
                 //Determina o próximo passo
-                if (errroExec || pai.medidaRefaz)
+                if (erroExec || pai.medidaRefaz)
                 {
                     pai.medidaRefaz = false;
                     continue;
@@ -625,7 +625,7 @@ namespace CONTROLADOR
         {
             byte i = 0;
             String texto;
-            Boolean errroExec = false;
+            Boolean erroExec = false;
             EscreveDelegate escrevedelegate = new EscreveDelegate(escreve);
             AbreFormInstrucaoDelegate abreforminstrucaodelegate = new AbreFormInstrucaoDelegate(abreFormInstrucao);
             AbreFormRefazerDelegate abreformrefazerdelegate = new AbreFormRefazerDelegate(abreFormRefazer);
@@ -649,7 +649,7 @@ namespace CONTROLADOR
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
                 Debug.escreverLog(texto);
                 //Verifica se deve ser apresentada instrução
-                if (ensaio.configLC.medidas[i].inicio == false || errroExec == true)
+                if (ensaio.configLC.medidas[i].inicio == false || erroExec == true)
                 {
                     pai.BeginInvoke(abreforminstrucaodelegate, new Object[] { pai, "Ensaio de corrente de fuga - Medida " + Convert.ToString(i + 1), ensaio.configLC.medidas[i].instrucao });
                     while (!pai.continuaEnsaio)
@@ -661,26 +661,26 @@ namespace CONTROLADOR
                     }
                     pai.continuaEnsaio = false;
                 }
-                errroExec = false;
+                erroExec = false;
                 //Envia o comando ao equipamento
                 Thread.Sleep(500);
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { "\t\tRealizando Medida" + Convert.ToString(i + 1), Color.Black });
                 pai.indicadoresLCIniciaMedida();
-                errroExec = !pai.comunicacao.enviaMedidaLC(ensaio.configLC.medidas[i].metodo, ensaio.configLC.medidas[i].local, ensaio.configLC.medidas[i].tempo1, ensaio.configLC.medidas[i].tempo2);
-                if (errroExec)
+                erroExec = !pai.comunicacao.enviaMedidaLC(ensaio.configLC.medidas[i].metodo, ensaio.configLC.medidas[i].local, ensaio.configLC.medidas[i].tempo1, ensaio.configLC.medidas[i].tempo2);
+                if (erroExec)
                 {
                     MessageBox.Show("Houve um problema na comunicação com o equipamento. Código: L01.");
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: L01.");
                     texto = "\t\tMedida interrompida.  Código: L01.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 resultado.resultadoLC.medidas[i] = new ResultadoMedidaLC();
                 //Recebe resposta
                 Thread.Sleep(500);
                 int resposta = ComunicaPC.RetErroMedidaEmAndamento;
-                if (!errroExec)
+                if (!erroExec)
                 {
                     do
                     {
@@ -742,7 +742,7 @@ namespace CONTROLADOR
                 {
                     texto = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 if (resposta == ComunicaPC.RetNaoHaResposta)
                 {
@@ -750,10 +750,10 @@ namespace CONTROLADOR
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: L03.");
                     texto = "\t\tMedida interrompida. Código: L03.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 //Refazer medida em caso de reprovada
-                if (resultado.resultadoLC.medidas[i].resultado != ResultadoMedidaLC.APROVADO && !errroExec && ensaio.opcaoRefazerReprovadas)
+                if (resultado.resultadoLC.medidas[i].resultado != ResultadoMedidaLC.APROVADO && !erroExec && ensaio.opcaoRefazerReprovadas)
                 {
                     pai.formRefazAberto = true;
                     pai.BeginInvoke(abreformrefazerdelegate, new Object[] { pai });
@@ -761,7 +761,7 @@ namespace CONTROLADOR
                 }
                 pai.indicadoresLCFinalizaMedida(resultado.resultadoLC.medidas[i].ifuga, resultado.resultadoLC.medidas[i].resultado == ResultadoMedidaLC.APROVADO);
                 //Determina o próximo passo
-                if (errroExec || pai.medidaRefaz)
+                if (erroExec || pai.medidaRefaz)
                 {
                     pai.medidaRefaz = false;
                     continue;
@@ -780,7 +780,7 @@ namespace CONTROLADOR
         {
             byte i = 0;
             String texto;
-            Boolean errroExec = false;
+            Boolean erroExec = false;
             EscreveDelegate escrevedelegate = new EscreveDelegate(escreve);
             AbreFormInstrucaoDelegate abreforminstrucaodelegate = new AbreFormInstrucaoDelegate(abreFormInstrucao);
             AbreFormRefazerDelegate abreformrefazerdelegate = new AbreFormRefazerDelegate(abreFormRefazer);
@@ -794,7 +794,7 @@ namespace CONTROLADOR
                 texto = texto + ": ";
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
                 //Verifica se deve ser apresentada instrução
-                if (ensaio.configTF.medidas[i].inicio == false || errroExec == true)
+                if (ensaio.configTF.medidas[i].inicio == false || erroExec == true)
                 {
                     pai.BeginInvoke(abreforminstrucaodelegate, new Object[] { pai, "Ensaio funcional - Medida " + Convert.ToString(i + 1), ensaio.configTF.medidas[i].instrucao });
                     while (!pai.continuaEnsaio)
@@ -806,25 +806,25 @@ namespace CONTROLADOR
                     }
                     pai.continuaEnsaio = false;
                 }
-                errroExec = false;
+                erroExec = false;
                 //Envia o comando ao equipamento
                 Thread.Sleep(500);
                 textoSaida.BeginInvoke(escrevedelegate, new Object[] { "\t\tRealizando Medida" + Convert.ToString(i + 1), Color.Black });
                 pai.indicadoresTFIniciaMedida();
-                errroExec = !pai.comunicacao.enviaMedidaTF(ensaio.configTF.medidas[i].tempo, ensaio.configTF.medidas[i].limite_v, ensaio.configTF.medidas[i].limite_pi, ensaio.configTF.formaControle);
-                if (errroExec)
+                erroExec = !pai.comunicacao.enviaMedidaTF(ensaio.configTF.medidas[i].tempo, ensaio.configTF.medidas[i].limite_v, ensaio.configTF.medidas[i].limite_pi, ensaio.configTF.formaControle);
+                if (erroExec)
                 {
                     MessageBox.Show("Houve um problema na comunicação com o equipamento. Código: T01.");
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: T01.");
                     texto = "\t\tMedida interrompida.  Código: T01.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 pai.SetControlPropertyValue(pai.btnStop, "Enabled", true);
                 resultado.resultadoTF.medidas[i] = new ResultadoMedidaTF();
                 int resposta = ComunicaPC.RetErroMedidaEmAndamento;
                 //Recebe resposta
-                if (!errroExec)
+                if (!erroExec)
                 {
                     do
                     {
@@ -922,7 +922,7 @@ namespace CONTROLADOR
                 {
                     texto = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 if (resposta == ComunicaPC.RetNaoHaResposta)
                 {
@@ -930,10 +930,10 @@ namespace CONTROLADOR
                     Debug.escreverLog("Erro - Houve um problema na comunicação com o equipamento. Código: T03.");
                     texto = "\t\tMedida interrompida. Código: T03.";
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
-                    errroExec = true;
+                    erroExec = true;
                 }
                 //Refazer medida em caso de reprovada
-                if (resultado.resultadoTF.medidas[i].resultado != ResultadoMedidaTF.APROVADO && !errroExec && ensaio.opcaoRefazerReprovadas)
+                if (resultado.resultadoTF.medidas[i].resultado != ResultadoMedidaTF.APROVADO && !erroExec && ensaio.opcaoRefazerReprovadas)
                 {
                     pai.formRefazAberto = true;
                     pai.BeginInvoke(abreformrefazerdelegate, new Object[] { pai });
@@ -941,7 +941,7 @@ namespace CONTROLADOR
                 }                
                 pai.indicadoresTFFinalizaMedida(resultado.resultadoTF.medidas[i].v, resultado.resultadoTF.medidas[i].i_p, ensaio.configTF.formaControle, resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.APROVADO);
                 //Determina o próximo passo
-                if (errroExec || pai.medidaRefaz)
+                if (erroExec || pai.medidaRefaz)
                 {
                     pai.medidaRefaz = false;
                     continue;
