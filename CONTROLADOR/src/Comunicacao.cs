@@ -26,10 +26,6 @@ namespace CONTROLADOR {
         private const int RESP_OK_QUANT_EEPROM = 4;
         private const int RESP_OK_DADOS_IR = 5;
         private const int RESP_OK_DADOS_GB = 6;
-        /// <summary>
-        /// RESP_RESET_OK and RESP_INTER_OK must stay 7 and 8, because enviaResetReles and
-        /// interrompeMedida compare against those literals.
-        /// </summary>
         private const int RESP_RESET_OK = 7;
         private const int RESP_INTER_OK = 8;
         private const int RESP_OK_VERSAO = 9;
@@ -327,7 +323,7 @@ namespace CONTROLADOR {
             int resp;
             while(Tentativas < 4) { // 3 vezes envia mensagem i k
                 resp = solicitaRespostaLGI2000(3);
-                if (resp == 7) return true; // Reset realizado
+                if (resp == RESP_RESET_OK) return true; // Reset realizado
                 // From the second pass on, this asks for the last reply instead of resending the
                 // reset.
                 pacoteEnviar[0] = (byte)'i'; // Ler a última resposta
@@ -339,7 +335,7 @@ namespace CONTROLADOR {
             pacoteEnviar[1] = (byte)'k';
             while(Tentativas < 4) { // 3 vezes envia mensagem i k
                 resp = solicitaRespostaLGI2000(3);
-                if (resp == 7) return true; // Reset realizado
+                if (resp == RESP_RESET_OK) return true; // Reset realizado
                 pacoteEnviar[0] = (byte)'i'; // Ler a última resposta
                 pacoteEnviar[1] = (byte)'a';
                 Tentativas++;
@@ -349,14 +345,14 @@ namespace CONTROLADOR {
 
         //-----------------------------------------------------------------------------
         public bool interrompeMedida() {
-            // Same pattern as enviaResetReles, using 'ii' and waiting for RESP_INTER_OK (8).
+            // Same pattern as enviaResetReles, using 'ii' and waiting for RESP_INTER_OK.
             int Tentativas = 1;
             pacoteEnviar[0] = (byte)'i';
             pacoteEnviar[1] = (byte)'i';
             int resp;
             while(Tentativas < 4) { // 3 vezes envia mensagem i i
                 resp = solicitaRespostaLGI2000(3);
-                if (resp == 8) return true; // Interrupção realizada
+                if (resp == RESP_INTER_OK) return true; // Interrupção realizada
                 pacoteEnviar[0] = (byte)'i'; // Ler a última resposta
                 pacoteEnviar[1] = (byte)'a';
                 Tentativas++;
@@ -366,7 +362,7 @@ namespace CONTROLADOR {
             pacoteEnviar[1] = (byte)'i';
             while(Tentativas < 4) { // 3 vezes envia mensagem i i
                 resp = solicitaRespostaLGI2000(3);
-                if (resp == 8) return true; // Interrupção realizada
+                if (resp == RESP_INTER_OK) return true; // Interrupção realizada
                 pacoteEnviar[0] = (byte)'i'; // Ler a última resposta
                 pacoteEnviar[1] = (byte)'a';
                 Tentativas++;

@@ -51,8 +51,8 @@ namespace CONTROLADOR
         {            
             pai.comunicacao.pacoteEnviar[0] = ComunicaPC.CmdVerificaLGI2000;
             pai.comunicacao.pacoteEnviar[1] = ComunicaPC.CRC_CmdVerificaLGI2000;                        
-            // A reply value of 0 is taken as "not connected"; any other value counts as connected.
-            return !(pai.comunicacao.solicitaRespostaLGI2000(1) == 0);            
+            // A reply of RetNaoHaResposta is taken as "not connected"; any other value counts as connected.
+            return !(pai.comunicacao.solicitaRespostaLGI2000(1) == ComunicaPC.RetNaoHaResposta);            
         }
 
         //Executa o ensaio de segurança elétrica

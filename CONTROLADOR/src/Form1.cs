@@ -566,9 +566,9 @@ namespace CONTROLADOR
             }
 
             labelLeituraIGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraIGB.Text = i.ToString("F0") + "mA"; });
-            // 65535 is treated as an out-of-range reading and shown as "SUP". Smaller values are
+            // MedidaEmCurto is treated as an out-of-range reading and shown as "SUP". Smaller values are
             // padded to four digits, so 45 is shown as "0045mR".
-            if (r < 65535)
+            if (r < ComunicaPC.MedidaEmCurto)
                 labelLeituraRGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraRGB.Text = r.ToString("D4") + "mR"; });
             else
                 labelLeituraRGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraRGB.Text = "SUP mR"; });
@@ -577,7 +577,7 @@ namespace CONTROLADOR
         public void indicadoresGBAtualizaLeituras(double i, int r)
         {
             labelLeituraIGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraIGB.Text = i.ToString("F0") + "mA"; });
-            if (r < 65535)
+            if (r < ComunicaPC.MedidaEmCurto)
                 labelLeituraRGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraRGB.Text = r.ToString("D4") + "mR"; });
             else
                 labelLeituraRGB.BeginInvoke((MethodInvoker)delegate () { labelLeituraRGB.Text = "SUP mR"; });

@@ -605,9 +605,9 @@ namespace CONTROLADOR
                 ordem++;
 
                 // Any code other than 0 or 1 is reported as below minimum.
-                if (resultado.resultadoIR.medidas[i].resultado == 0)
+                if (resultado.resultadoIR.medidas[i].resultado == ResultadoMedidaIR.APROVADO)
                     gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoIR.medidas[i].resultado == 1)
+                else if (resultado.resultadoIR.medidas[i].resultado == ResultadoMedidaIR.REPROVADO_RMAX)
                     gfx.DrawString("Reprovado-RMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else
                     gfx.DrawString("Reprovado-RMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
@@ -617,17 +617,17 @@ namespace CONTROLADOR
                     gfx.DrawString("Configurações:", fontTextoBold, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                     offset += lineHeight;
 
-                    if (ensaio.configIR.medidas[i].tipo == 0)
+                    if (ensaio.configIR.medidas[i].tipo == ComunicaPC.FaseParaCarcaca)
                         gfx.DrawString("Fase/neutro para gabinete/terminal de aterramento - IEC 62353 - Figura 9", fontInstrucao, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
-                    else if (ensaio.configIR.medidas[i].tipo == 1)
+                    else if (ensaio.configIR.medidas[i].tipo == ComunicaPC.FaseParaParteAplicada)
                         gfx.DrawString("Fase/neutro para parte aplicada - IEC 62353 - Figura 10", fontInstrucao, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                     else
                         gfx.DrawString("Gabinete/terminal de aterramento para parte aplicada - IEC 62353 - Figura 11", fontInstrucao, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                     offset += lineHeight;
 
-                    // A limit above 100000000 is treated as having no upper bound, so only the
+                    // A limit above LimiteSemRMAXHP is treated as having no upper bound, so only the
                     // minimum is printed.
-                    if (ensaio.configIR.medidas[i].r_max <= 100000000)
+                    if (ensaio.configIR.medidas[i].r_max <= ComunicaPC.LimiteSemRMAXHP)
                         gfx.DrawString("Resistência de " + ensaio.configIR.medidas[i].r_min.ToString() + "kR a " + ensaio.configIR.medidas[i].r_max.ToString() + "kR  Tempo: " + ensaio.configIR.medidas[i].tempo + "s", fontTexto, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
                     else
                         gfx.DrawString("Resistência acima de " + ensaio.configIR.medidas[i].r_min.ToString() + "kR Tempo: " + ensaio.configIR.medidas[i].tempo + "s", fontTexto, XBrushes.Black, new XRect(104, offset, 495, lineHeight), XStringFormats.TopLeft);
@@ -718,9 +718,9 @@ namespace CONTROLADOR
                 gfx.DrawString(ordem.ToString(), fontTexto, XBrushes.Black, new XRect(50, offset, 50, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 ordem++;
 
-                if (resultado.resultadoGB.medidas[i].resultado == 0)
+                if (resultado.resultadoGB.medidas[i].resultado == ResultadoMedidaGB.APROVADO)
                     gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoGB.medidas[i].resultado == 1)
+                else if (resultado.resultadoGB.medidas[i].resultado == ResultadoMedidaGB.REPROVADO_RMAX)
                     gfx.DrawString("Reprovado-RMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else
                     gfx.DrawString("Reprovado-RMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
@@ -760,8 +760,8 @@ namespace CONTROLADOR
                 }
                 
                 string leituraR;
-                // 0xFFFF is the reading value that prints as "SUP".
-                if (resultado.resultadoGB.medidas[i].r == 0xFFFF)
+                // MedidaEmCurto is the reading value that prints as "SUP".
+                if (resultado.resultadoGB.medidas[i].r == ComunicaPC.MedidaEmCurto)
                     leituraR = "SUP ";
                 else
                     leituraR = resultado.resultadoGB.medidas[i].r.ToString();
@@ -820,9 +820,9 @@ namespace CONTROLADOR
                 gfx.DrawString(ordem.ToString(), fontTexto, XBrushes.Black, new XRect(50, offset, 50, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 ordem++;
 
-                if (resultado.resultadoLC.medidas[i].resultado == 0)
+                if (resultado.resultadoLC.medidas[i].resultado == ResultadoMedidaLC.APROVADO)
                     gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoLC.medidas[i].resultado == 1)
+                else if (resultado.resultadoLC.medidas[i].resultado == ResultadoMedidaLC.REPROVADO_IMAX)
                     gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else
                     gfx.DrawString("Reprovado-IMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
@@ -836,16 +836,16 @@ namespace CONTROLADOR
                     // Method 0 is the direct method and any other value is the alternative method.
                     // Local 0 is the equipment and any other value is the applied part; each pair
                     // maps to one figure reference.
-                    if (ensaio.configLC.medidas[i].metodo == 0)
+                    if (ensaio.configLC.medidas[i].metodo == ComunicaPC.MetodoDireto)
                     {
-                        if (ensaio.configLC.medidas[i].local == 0)
+                        if (ensaio.configLC.medidas[i].local == ComunicaPC.LocalMedidaEquipamento)
                             metodo = "Método direto - Corrente de fuga pelo equipamento - IEC 62353 - Figura 4";
                         else
                             metodo = "Método direto - Corrente de fuga pela parte aplicada - IEC 62353 - Figura 7";
                     }
                     else
                     {
-                        if (ensaio.configLC.medidas[i].local == 0)
+                        if (ensaio.configLC.medidas[i].local == ComunicaPC.LocalMedidaEquipamento)
                             metodo = "Método alternativo - Corrente de fuga pelo equipamento - IEC 62353 - Figura 3";
                         else
                             metodo = "Método alternativo - Corrente de fuga pela parte aplicada - IEC 62353 - Figura 6";
@@ -940,19 +940,19 @@ namespace CONTROLADOR
 
                 // Codes 3 and 4 both print as IMAX. Codes outside 0 to 6 leave the verdict cell
                 // empty.
-                if (resultado.resultadoTF.medidas[i].resultado == 0)
+                if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.APROVADO)
                     gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 3)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMAX)
                     gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 4)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMIN)
                     gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 1)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMAX)
                     gfx.DrawString("Reprovado-VMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 2)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMIN)
                     gfx.DrawString("Reprovado-VMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 5)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_PMAX)
                     gfx.DrawString("Reprovado-PMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
-                else if (resultado.resultadoTF.medidas[i].resultado == 6)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_PMIN)
                     gfx.DrawString("Reprovado-PMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
 
 

@@ -191,7 +191,7 @@ namespace CONTROLADOR
 
 
         /// <summary>
-        /// One line per grounding measurement. A resistance of 65535 or more is printed as "SUP";
+        /// One line per grounding measurement. A resistance of MedidaEmCurto or more is printed as "SUP";
         /// verdict 0 passes, 1 is above RMAX, and any other code is reported as below RMIN.
         /// </summary>
         private void escreveResultadoGB()
@@ -201,13 +201,13 @@ namespace CONTROLADOR
             for (int i = 0; i < resultado.resultadoGB.quantMedidas; i++)
             {
                 texto = "  Medida" + (i + 1).ToString() + ": " + resultado.resultadoGB.medidas[i].i.ToString() + "mA "; 
-                if(resultado.resultadoGB.medidas[i].r < 65535)
+                if(resultado.resultadoGB.medidas[i].r < ComunicaPC.MedidaEmCurto)
                     texto += resultado.resultadoGB.medidas[i].r.ToString() + "mR ";
                 else
                     texto += "SUP mR ";
-                if (resultado.resultadoGB.medidas[i].resultado == 0)
+                if (resultado.resultadoGB.medidas[i].resultado == ResultadoMedidaGB.APROVADO)
                     texto += "APROVADO";
-                else if (resultado.resultadoGB.medidas[i].resultado == 1)
+                else if (resultado.resultadoGB.medidas[i].resultado == ResultadoMedidaGB.REPROVADO_RMAX)
                     texto += "REPROVADO acima RMAX";
                 else
                     texto += "REPROVADO abaixo RMIN";
@@ -223,9 +223,9 @@ namespace CONTROLADOR
                 // Resistance text comes from the form's RIR2string formatter; verdict codes follow
                 // the same 0, 1, else scheme as GB.
                 texto = "  Medida" + (i + 1).ToString() + ": " + pai.RIR2string(resultado.resultadoIR.medidas[i].r) + " ";
-                if (resultado.resultadoIR.medidas[i].resultado == 0)
+                if (resultado.resultadoIR.medidas[i].resultado == ResultadoMedidaIR.APROVADO)
                     texto +=  "APROVADO";
-                else if (resultado.resultadoIR.medidas[i].resultado == 1)
+                else if (resultado.resultadoIR.medidas[i].resultado == ResultadoMedidaIR.REPROVADO_RMAX)
                     texto +=  "REPROVADO acima RMAX";
                 else 
                     texto +=  "REPROVADO abaixo RMIN";                
@@ -239,16 +239,16 @@ namespace CONTROLADOR
             for (uint i = 0; i < resultado.resultadoLC.quantMedidas; i++)
             {
                 texto = "  Medida" + (i + 1).ToString() + ": ";
-                // Currents above 5000 are printed as "SUP"; for example 5000 prints "5000uA" and
+                // Currents above ErroLCMax (5000) are printed as "SUP"; for example 5000 prints "5000uA" and
                 // 5001 prints "SUPuA".
-                if (resultado.resultadoLC.medidas[i].ifuga <= 5000)
+                if (resultado.resultadoLC.medidas[i].ifuga <= ComunicaPC.ErroLCMax)
                     texto +=  Convert.ToString(resultado.resultadoLC.medidas[i].ifuga);
                 else
                     texto +=  "SUP";
                 texto +=  "uA";
-                if (resultado.resultadoLC.medidas[i].resultado == 0)
+                if (resultado.resultadoLC.medidas[i].resultado == ResultadoMedidaLC.APROVADO)
                     texto +=  " APROVADO";                
-                else if (resultado.resultadoLC.medidas[i].resultado == 1)
+                else if (resultado.resultadoLC.medidas[i].resultado == ResultadoMedidaLC.REPROVADO_IMAX)
                     texto +=  " REPROVADO acima IMAX";
                 else
                     texto +=  " REPROVADO abaixo IMIN";
@@ -271,19 +271,19 @@ namespace CONTROLADOR
                     texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "VA ");
                 // Codes 1 to 6 name the violated limit; any other nonzero code adds no verdict
                 // text to the line.
-                if (resultado.resultadoTF.medidas[i].resultado == 0)
+                if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.APROVADO)
                     texto +=  " APROVADO";
-                else if (resultado.resultadoTF.medidas[i].resultado == 1)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMAX)
                     texto +=  " REPROVADO - VMAX";
-                else if (resultado.resultadoTF.medidas[i].resultado == 2)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMIN)
                     texto +=  " REPROVADO - VMIN";
-                else if (resultado.resultadoTF.medidas[i].resultado == 3)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMAX)
                     texto +=  " REPROVADO - IMAX";
-                else if (resultado.resultadoTF.medidas[i].resultado == 4)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMIN)
                     texto +=  " REPROVADO - IMIN";
-                else if (resultado.resultadoTF.medidas[i].resultado == 5)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_PMAX)
                     texto +=  " REPROVADO - PMAX";
-                else if (resultado.resultadoTF.medidas[i].resultado == 6)
+                else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_PMIN)
                     texto +=  " REPROVADO - PMIN";
                 novaLinha(texto);
             }
