@@ -420,9 +420,9 @@ namespace CONTROLADOR {
                 // Both values are 16-bit little-endian with no scaling applied here. For example,
                 // bytes 0xDC, 0x05 give 1500.
                 i  = pacoteRecebido[2];    // Corrente no equipamento (representada em milésimos de A)
-                i  = i + (UInt16)(pacoteRecebido[3] << 8);
+                i  = i + (pacoteRecebido[3] << 8);
                 r  = pacoteRecebido[4];
-                r  = r + (UInt16)(pacoteRecebido[5] << 8);
+                r  = r + (pacoteRecebido[5] << 8);
             }
             return ret;
         }
@@ -436,7 +436,7 @@ namespace CONTROLADOR {
                 // Read from bytes 2..3 as 16-bit little-endian. ifuga is left unchanged if there
                 // is no data reply.
                 ifuga  = pacoteRecebido[2];    // Corrente de fuga no equipamento (representada em milésimos de A)
-                ifuga = ifuga + (UInt16)(pacoteRecebido[3] << 8);
+                ifuga = ifuga + (pacoteRecebido[3] << 8);
             }
             return ret;
         }

@@ -33,12 +33,10 @@ namespace CONTROLADOR {
         //-----------------------------------------------------------------------------
         public static void escreverLog(string linha) {
             try { 
-                DateTime dt = new DateTime();
-                dt = Convert.ToDateTime(DateTime.Now);
                 // If abrirLog failed, logSR is null and every call lands in the catch, silently
                 // after the first warning. The "/" in the format follows the culture's date
                 // separator.
-                logSR.WriteLine(dt.ToString("dd/MM/yyyy HH:mm:ss") + " - " + linha);
+                logSR.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " - " + linha);
             }
             catch(Exception){
                 if(!avisoErroMostrado) {

@@ -298,7 +298,7 @@ namespace CONTROLADOR
             {
                 using (StreamReader arq = new StreamReader("rsc/tmp"))
                 {
-                    nomeArquivo = arq.ReadLine(); ;
+                    nomeArquivo = arq.ReadLine();
                     arq.Close();
                 }
             }
@@ -389,8 +389,7 @@ namespace CONTROLADOR
                     break;
             }
 
-            string retorno = new string(digits);
-            return retorno;
+            return new string(digits);
         }
 
         private void comboBoxEnsaios_SelectedValueChanged(object sender, EventArgs e)
@@ -922,7 +921,7 @@ namespace CONTROLADOR
             }
             else if (r >= 100)
             {
-                return ((double)r).ToString("F0") + "kR";
+                return r.ToString("F0") + "kR";
             }
             else
                 return "INF";

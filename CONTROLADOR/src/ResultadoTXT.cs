@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using System.IO;
-using System.Text;
 using System.Drawing.Printing;
 
 using CONTROLADOR;
@@ -262,13 +261,13 @@ namespace CONTROLADOR
             for (uint i = 0; i < resultado.resultadoTF.quantMedidas; i++)
             {
                 texto = "  Medida" + (i + 1).ToString()+ ": ";
-                texto += Convert.ToString(resultado.resultadoTF.medidas[i].v.ToString() + "V ");
+                texto += resultado.resultadoTF.medidas[i].v.ToString() + "V ";
                 // formaControle 1 labels the second value as current in A, any other value labels
                 // it as power in VA.
                 if (resultado.resultadoTF.formaControle == 1)
-                    texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "A ");
+                    texto += resultado.resultadoTF.medidas[i].i_p + "A ";
                 else
-                    texto += Convert.ToString(resultado.resultadoTF.medidas[i].i_p + "VA ");
+                    texto += resultado.resultadoTF.medidas[i].i_p + "VA ";
                 // Codes 1 to 6 name the violated limit; any other nonzero code adds no verdict
                 // text to the line.
                 if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.APROVADO)

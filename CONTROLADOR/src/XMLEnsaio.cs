@@ -13,7 +13,7 @@ namespace CONTROLADOR
     {
         public static bool abrirXML(ConfigEnsaio ensaio, string nome, Form1 _pai)
         {
-            uint i;
+            int i;
             XmlNodeList lista;
 
             try
@@ -54,16 +54,16 @@ namespace CONTROLADOR
                         // The i-th element of each per-field node list is assumed to belong to the
                         // same measurement, so every medidaIR must contain every child element, or
                         // fields shift between measurements or run out of range.
-                        n = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/numero")[(int)i].InnerText);
+                        n = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/numero")[i].InnerText);
                         ensaio.configIR.medidas[n] = new ConfigMedidaIR();
-                        ensaio.configIR.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/inicioAuto")[(int)i].InnerText);
+                        ensaio.configIR.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/inicioAuto")[i].InnerText);
                         // IR limits are parsed as Int32, unlike the 16-bit limits of the other
                         // tests, so they can hold larger resistance values.
-                        ensaio.configIR.medidas[n].r_max = Convert.ToInt32(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_max")[(int)i].InnerText);
-                        ensaio.configIR.medidas[n].r_min = Convert.ToInt32(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_min")[(int)i].InnerText);
-                        ensaio.configIR.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/tempo")[(int)i].InnerText);
-                        ensaio.configIR.medidas[n].tipo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/tipo")[(int)i].InnerText);
-                        ensaio.configIR.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/instrucao")[(int)i].InnerText;
+                        ensaio.configIR.medidas[n].r_max = Convert.ToInt32(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_max")[i].InnerText);
+                        ensaio.configIR.medidas[n].r_min = Convert.ToInt32(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/r_min")[i].InnerText);
+                        ensaio.configIR.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/tempo")[i].InnerText);
+                        ensaio.configIR.medidas[n].tipo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/tipo")[i].InnerText);
+                        ensaio.configIR.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioIR/medidaIR/instrucao")[i].InnerText;
                     }
                 }
                 if (ensaio.ordemGB != 0)
@@ -73,13 +73,13 @@ namespace CONTROLADOR
                     ensaio.configGB.medidas = new ConfigMedidaGB[ensaio.configGB.num_medidas];
                     for (i = 0; i < ensaio.configGB.num_medidas; i++)
                     {
-                        n = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/numero")[(int)i].InnerText);
+                        n = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/numero")[i].InnerText);
                         ensaio.configGB.medidas[n] = new ConfigMedidaGB();
-                        ensaio.configGB.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/inicioAuto")[(int)i].InnerText);
-                        ensaio.configGB.medidas[n].r_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/r_max")[(int)i].InnerText);
-                        ensaio.configGB.medidas[n].r_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/r_min")[(int)i].InnerText);
-                        ensaio.configGB.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/tempo")[(int)i].InnerText);
-                        ensaio.configGB.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/instrucao")[(int)i].InnerText;
+                        ensaio.configGB.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/inicioAuto")[i].InnerText);
+                        ensaio.configGB.medidas[n].r_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/r_max")[i].InnerText);
+                        ensaio.configGB.medidas[n].r_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/r_min")[i].InnerText);
+                        ensaio.configGB.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/tempo")[i].InnerText);
+                        ensaio.configGB.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioGB/medidaGB/instrucao")[i].InnerText;
                     }
                 }
                 if (ensaio.ordemLC != 0)
@@ -91,16 +91,16 @@ namespace CONTROLADOR
                     {
                         // Parsed as signed Int16 here, so a negative numero is accepted by the
                         // parse and then fails as an array index.
-                        n = Convert.ToInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/numero")[(int)i].InnerText);
+                        n = Convert.ToInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/numero")[i].InnerText);
                         ensaio.configLC.medidas[n] = new ConfigMedidaLC();
-                        ensaio.configLC.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/inicioAuto")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].i_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/i_max")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].i_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/i_min")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].metodo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/metodo")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].local = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/local")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].tempo1 = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/tempo1")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].tempo2 = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/tempo2")[(int)i].InnerText);
-                        ensaio.configLC.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/instrucao")[(int)i].InnerText;
+                        ensaio.configLC.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/inicioAuto")[i].InnerText);
+                        ensaio.configLC.medidas[n].i_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/i_max")[i].InnerText);
+                        ensaio.configLC.medidas[n].i_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/i_min")[i].InnerText);
+                        ensaio.configLC.medidas[n].metodo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/metodo")[i].InnerText);
+                        ensaio.configLC.medidas[n].local = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/local")[i].InnerText);
+                        ensaio.configLC.medidas[n].tempo1 = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/tempo1")[i].InnerText);
+                        ensaio.configLC.medidas[n].tempo2 = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/tempo2")[i].InnerText);
+                        ensaio.configLC.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioLC/medidaLC/instrucao")[i].InnerText;
                     }
                 }
                 if (ensaio.ordemTF != 0)
@@ -113,19 +113,19 @@ namespace CONTROLADOR
                     ensaio.configTF.medidas = new ConfigMedidaTF[ensaio.configTF.num_medidas];
                     for (i = 0; i < ensaio.configTF.num_medidas; i++)
                     {
-                        n = Convert.ToInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/numero")[(int)i].InnerText);
+                        n = Convert.ToInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/numero")[i].InnerText);
                         ensaio.configTF.medidas[n] = new ConfigMedidaTF();
-                        ensaio.configTF.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/inicioAuto")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].v_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_max")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].v_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_min")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].i_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_max")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].i_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_min")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].p_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_max")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].p_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_min")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/tempo")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].limite_v = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/limite_v")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].limite_pi = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/limite_pi")[(int)i].InnerText);
-                        ensaio.configTF.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/instrucao")[(int)i].InnerText;
+                        ensaio.configTF.medidas[n].inicio = Convert.ToBoolean(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/inicioAuto")[i].InnerText);
+                        ensaio.configTF.medidas[n].v_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_max")[i].InnerText);
+                        ensaio.configTF.medidas[n].v_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_min")[i].InnerText);
+                        ensaio.configTF.medidas[n].i_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_max")[i].InnerText);
+                        ensaio.configTF.medidas[n].i_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_min")[i].InnerText);
+                        ensaio.configTF.medidas[n].p_max = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_max")[i].InnerText);
+                        ensaio.configTF.medidas[n].p_min = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_min")[i].InnerText);
+                        ensaio.configTF.medidas[n].tempo = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/tempo")[i].InnerText);
+                        ensaio.configTF.medidas[n].limite_v = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/limite_v")[i].InnerText);
+                        ensaio.configTF.medidas[n].limite_pi = Convert.ToUInt16(XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/limite_pi")[i].InnerText);
+                        ensaio.configTF.medidas[n].instrucao = XmlDoc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/instrucao")[i].InnerText;
                     }
                 }
                 // The result-saving options are read whichever tests are enabled, so the
