@@ -1041,7 +1041,7 @@ namespace CONTROLADOR
         public void streamDebugUSB()
         {
             EscreveDelegate escrevedelegate = new EscreveDelegate(escreve);
-            ushort comanobit1 = 0;
+            ushort comandoRecebido = 0;
             ushort comnumero1 = 0;
             ushort comnumero2 = 0;
             ushort enviaNumero1 = 0;
@@ -1055,7 +1055,7 @@ namespace CONTROLADOR
                     enviaNumero1 = (ushort)(j / 10);
                     enviaNumero2 = (ushort)(j % 10);
                     texto = "Enviado: " + enviaNumero1.ToString() + enviaNumero2.ToString();
-                    pai.comunicacao.pacoteDebug(enviaNumero1, enviaNumero2, ref comanobit1, ref comnumero1, ref comnumero2);
+                    pai.comunicacao.pacoteDebug(enviaNumero1, enviaNumero2, ref comandoRecebido, ref comnumero1, ref comnumero2);
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });
                     texto = "Recebido: " + comnumero1.ToString() + comnumero2.ToString();
                     textoSaida.BeginInvoke(escrevedelegate, new Object[] { texto, Color.Black });

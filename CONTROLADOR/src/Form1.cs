@@ -409,15 +409,15 @@ namespace CONTROLADOR
         {
             comboBoxEnsaios.Items.Clear();
 
-            string[] dirs = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ensaios"), "*.ens");
+            string[] arquivos = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ensaios"), "*.ens");
             int inicioNome, tamNome;
 
-            for (int i = 0; i < dirs.Length; i++)
+            for (int i = 0; i < arquivos.Length; i++)
             {
                 inicioNome = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ensaios").Length + 1;
-                tamNome = dirs[i].Length - inicioNome - 4;
+                tamNome = arquivos[i].Length - inicioNome - 4;
 
-                comboBoxEnsaios.Items.Add(dirs[i].Substring(inicioNome, tamNome));
+                comboBoxEnsaios.Items.Add(arquivos[i].Substring(inicioNome, tamNome));
             }
         }
 
