@@ -938,14 +938,13 @@ namespace CONTROLADOR
                 gfx.DrawString(ordem.ToString(), fontTexto, XBrushes.Black, new XRect(50, offset, 50, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 ordem++;
 
-                // Codes 3 and 4 both print as IMAX. Codes outside 0 to 6 leave the verdict cell
-                // empty.
+                // Codes outside 0 to 6 leave the verdict cell empty.
                 if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.APROVADO)
                     gfx.DrawString("Aprovado", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMAX)
                     gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_IMIN)
-                    gfx.DrawString("Reprovado-IMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
+                    gfx.DrawString("Reprovado-IMIN", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMAX)
                     gfx.DrawString("Reprovado-VMAX", fontTexto, XBrushes.Black, new XRect(445, offset, 100, (lineHeight * qtdInstrLin)), XStringFormats.Center);
                 else if (resultado.resultadoTF.medidas[i].resultado == ResultadoMedidaTF.REPROVADO_VMIN)
